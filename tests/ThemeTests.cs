@@ -1,0 +1,119 @@
+using System;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Text;
+using Xunit;
+
+namespace DSLieroThemeEditor
+{
+    /// <summary>
+    /// Goes through Theme and Reader as MainForm joins them for New, Load..., Import... and
+    /// Save As....
+    /// </summary>
+    public class ThemeTests
+    {
+        private static Theme Load(string path)
+        {
+            Reader reader = new Reader();
+            reader.OpenFile(path);
+            return Read(reader);
+        }
+
+        private static Theme Read(Reader reader)
+        {
+            Theme theme = new Theme();
+            theme.ReadFromFile(reader);
+            reader.CloseFile();
+            return theme;
+        }
+
+        private static string SaveAs(Theme theme)
+        {
+            string path = Path.GetTempFileName();
+            using (StreamWriter writer = new StreamWriter(path))
+                theme.WriteToFile(writer);
+            return path;
+        }
+
+        /// <summary>
+        /// Gives every property of every part of the theme a value of its own.
+        /// </summary>
+        private static void Fill(Theme theme)
+        {
+            int value = 0;
+            foreach (object item in new object[] { theme }.Concat(theme.weapons).Concat(theme.objects).Concat(theme.specialObjects))
+                foreach (PropertyInfo property in item.GetType().GetProperties())
+                {
+                    Type type = property.PropertyType;
+                    value++;
+                    if (type == typeof(string))
+                        property.SetValue(item, "NAME " + value);
+                    else if (type == typeof(bool))
+                        property.SetValue(item, value % 2 == 0);
+                    else if (type == typeof(Color))
+                        property.SetValue(item, Color.FromArgb(value % 256, value * 3 % 256, value * 7 % 256));
+                    else if (type.IsEnum)
+                        property.SetValue(item, Enum.ToObject(type, value % 10));
+                    else
+                        property.SetValue(item, Convert.ChangeType(value, type));
+                }
+        }
+
+        [Fact]
+        public void SaveAsThenLoadGivesBackEveryValue()
+        {
+            Theme theme = new Theme();
+            Fill(theme);
+            string path = SaveAs(theme);
+            string written = File.ReadAllText(path);
+
+            Theme loaded = Load(path);
+
+            Assert.Equal(theme.nameSelectedFont, loaded.nameSelectedFont);
+            Assert.Equal(written, File.ReadAllText(SaveAs(loaded)));
+        }
+
+        [Fact]
+        public void ImportSetsWeaponsAndObjectsAndKeepsTheRest()
+        {
+            Theme theme = new Theme();
+            theme.background = Color.FromArgb(1, 2, 3);
+            theme.specialObjects[13].damage = 7;
+            // Weapon k: a skipped line, its index, its name, then 46 values 100 * k + 1..46;
+            // object k: its name, then 27 values 10000 + 100 * k + 1..27.
+            StringBuilder file = new StringBuilder("# import file\n\n");
+            for (int k = 0; k < 40; k++)
+            {
+                file.Append("weapon\nindex=" + k + "\nname=GUN " + k + "\n");
+                for (int p = 1; p <= 46; p++)
+                    file.Append("v=" + (100 * k + p) + "\n");
+            }
+            for (int k = 0; k < 24; k++)
+            {
+                file.Append("name=OBJECT " + k + "\n");
+                for (int p = 1; p <= 27; p++)
+                    file.Append("v=" + (10000 + 100 * k + p) + "\n");
+            }
+            string path = Path.GetTempFileName();
+            File.WriteAllText(path, file.ToString());
+
+            Reader reader = new Reader();
+            reader.OpenFile(path);
+            theme.ImportFromFile(reader);
+            reader.CloseFile();
+
+            Weapon weapon = theme.weapons[39];
+            Assert.Equal("GUN 39", weapon.name);
+            Assert.Equal(3901, weapon.accelerationAdd);
+            Assert.Equal((Sound)3915, weapon.soundOnExplosion);
+            Assert.Equal(3943, weapon.startFrame);
+            Assert.Equal(3945u, weapon.timeToExplodeVariation);
+            Assert.Equal(10201u, theme.objects[2].bloodWhenHittingWorm);
+            Assert.Equal(12327u, theme.objects[23].timeToExplodeVariation);
+            Assert.Equal(Color.FromArgb(1, 2, 3), theme.background);
+            Assert.Equal(7u, theme.specialObjects[13].damage);
+        }
+    }
+}
