@@ -26,7 +26,7 @@ namespace DSLieroThemeEditor
 		private uint wormDetectRng = 0;
 		private uint distrib = 0;
 		private uint blowAwayOnWrmHit = 0;
-		private uint startFrm = 0;
+		private int startFrm = 0;
 		private uint addFrames = 0;
 		private uint grav = 0;
 		private uint spd = 0;
@@ -125,12 +125,11 @@ namespace DSLieroThemeEditor
 		}
 
 		/// <summary>
-		/// Stored as uint, so a -1 read from a file is cast to 4294967295 and written back that
-		/// way.
+		/// Signed so that the -1 used for bullet types can be stored.
 		/// </summary>
 		[Category("Appearance")]
 		[Description("First frame in the animation. -1 for bullet types")]
-		public uint startFrame
+		public int startFrame
 		{
 			get { return this.startFrm; }
 			set { this.startFrm = value; }
@@ -301,7 +300,7 @@ namespace DSLieroThemeEditor
 			this.leaveBloodTrail = reader.ReadBool();
 			this.delayBetweenBloodParticles = (uint)reader.ReadInt();
 			this.colorOfBullets = (uint)reader.ReadInt();
-			this.startFrame = (uint)reader.ReadInt();
+			this.startFrame = reader.ReadInt();
 			this.additionalFrames = (uint)reader.ReadInt();
 			this.drawOnMap = reader.ReadBool();
 		}
@@ -337,7 +336,7 @@ namespace DSLieroThemeEditor
 			this.splinterAmount = (uint)reader.ReadInt();
 			this.splinterColor = (uint)reader.ReadInt();
 			this.splinterType = (SplinterType)reader.ReadInt();
-			this.startFrame = (uint)reader.ReadInt();
+			this.startFrame = reader.ReadInt();
 			this.timeToExplode = (uint)reader.ReadInt();
 			this.timeToExplodeVariation = (uint)reader.ReadInt();
 		}

@@ -139,8 +139,7 @@ namespace DSLieroThemeEditor
 			s.WriteLine("detectDistance=" + this.detectDistance);
 			s.WriteLine("damage=" + this.damage);
 			s.WriteLine("blowAway=" + this.blowAway);
-			// The key text is not read back, because the reader only uses the value after "=".
-			s.WriteLine("rearthQuakeEffect=" + this.earthquakeEffect);
+			s.WriteLine("earthquakeEffect=" + this.earthquakeEffect);
 			s.WriteLine("flashEffect=" + this.flashEffect);
 			// Writes the enum name, which ReadSound matches before trying a number.
 			s.WriteLine("firstSound=" + this.firstSound);

@@ -66,11 +66,13 @@ namespace DSLieroThemeEditor
         {
             Theme theme = new Theme();
             Fill(theme);
+            theme.objects[5].startFrame = -1;
             string path = SaveAs(theme);
             string written = File.ReadAllText(path);
 
             Theme loaded = Load(path);
 
+            Assert.Equal(-1, loaded.objects[5].startFrame);
             Assert.Equal(theme.nameSelectedFont, loaded.nameSelectedFont);
             Assert.Equal(written, File.ReadAllText(SaveAs(loaded)));
         }
@@ -111,6 +113,7 @@ namespace DSLieroThemeEditor
             Assert.Equal(3943, weapon.startFrame);
             Assert.Equal(3945u, weapon.timeToExplodeVariation);
             Assert.Equal(10201u, theme.objects[2].bloodWhenHittingWorm);
+            Assert.Equal(12325, theme.objects[23].startFrame);
             Assert.Equal(12327u, theme.objects[23].timeToExplodeVariation);
             Assert.Equal(Color.FromArgb(1, 2, 3), theme.background);
             Assert.Equal(7u, theme.specialObjects[13].damage);
