@@ -14,6 +14,13 @@ namespace DSLieroThemeEditor
     /// </summary>
     public class ThemeTests
     {
+        private static Theme New()
+        {
+            Reader reader = new Reader();
+            reader.OpenStream(new MemoryStream(Encoding.UTF8.GetBytes(Resources._default)));
+            return Read(reader);
+        }
+
         private static Theme Load(string path)
         {
             Reader reader = new Reader();
@@ -117,6 +124,42 @@ namespace DSLieroThemeEditor
             Assert.Equal(12327u, theme.objects[23].timeToExplodeVariation);
             Assert.Equal(Color.FromArgb(1, 2, 3), theme.background);
             Assert.Equal(7u, theme.specialObjects[13].damage);
+        }
+
+        [Fact]
+        public void NewGivesTheOriginalGamesValues()
+        {
+            Theme theme = New();
+
+            Assert.Equal(Color.FromArgb(98, 98, 98), theme.background);
+            Weapon shotgun = theme.weapons[0];
+            Assert.Equal("SHOTGUN", shotgun.name);
+            Assert.Equal(12000u, shotgun.distribution);
+            Assert.Equal(CreateOnExplosion.SMALL_EXP, shotgun.createOnExplosion);
+            Assert.Equal(Sound.SHOTGUN, shotgun.soundOnLaunch);
+            Assert.Equal(-1, shotgun.startFrame);
+            Weapon flamer = theme.weapons[9];
+            Assert.Equal(-300, flamer.gravity);
+            Assert.Equal(Sound.NONE, flamer.soundOnLaunch);
+            Assert.Equal(MapChange.SMALL_HOLE_EVEN_MORE_DEST, flamer.mapChangeOnHit);
+            Assert.Equal("GAUSS GUN", theme.weapons[39].name);
+            Object obj = theme.objects[0];
+            Assert.Equal(120u, obj.speed);
+            Assert.Equal(40u, obj.speedVariation);
+            Assert.Equal(55, obj.startFrame);
+            Assert.True(obj.leaveBloodTrail);
+            SpecialObject specialObject = theme.specialObjects[0];
+            Assert.Equal(3000u, specialObject.blowAway);
+            Assert.Equal(4u, specialObject.earthquakeEffect);
+            Assert.Equal(Sound.EXP2, specialObject.firstSound);
+            Assert.Equal(2u, specialObject.delayBetweenFrames);
+        }
+
+        [Fact]
+        public void NewThenSaveAsGivesBackDefaultThm()
+        {
+            string defaultThm = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "default.thm");
+            Assert.Equal(File.ReadAllBytes(defaultThm), File.ReadAllBytes(SaveAs(New())));
         }
     }
 }
