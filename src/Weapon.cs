@@ -3,7 +3,8 @@ namespace DSLieroThemeEditor
     /// <summary>
     /// Holds one weapon's settings for editing in a PropertyGrid. The Category attributes group the
     /// properties in the grid, and Description supplies the help text. Properties marked
-    /// Browsable(false) are hidden from the grid but are still read, imported and written.
+    /// Browsable(false) are hidden from the grid but, except explodeWhenStopped, are still read,
+    /// imported and written.
     /// </summary>
     class Weapon
     {
@@ -133,8 +134,13 @@ namespace DSLieroThemeEditor
         [System.ComponentModel.Category("Exploding")]
         [System.ComponentModel.Description("Remove bullet when hitting worm")]
         public bool removeOnWormHit { get; set; }
+        /// <summary>
+        /// Hidden from the grid: a weapon's data has no place for it, so it is neither read,
+        /// imported nor written, and an edit would be lost on save.
+        /// </summary>
         [System.ComponentModel.Category("Exploding")]
         [System.ComponentModel.Description("Explode when velocity nears zero")]
+        [System.ComponentModel.Browsable(false)]
         public bool explodeWhenStopped { get; set; }
         [System.ComponentModel.Category("Exploding")]
         [System.ComponentModel.Description("Explode on bounce")]

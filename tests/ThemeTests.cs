@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.ComponentModel;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -44,13 +46,18 @@ namespace DSLieroThemeEditor
             return path;
         }
 
+        private static IEnumerable<object> Parts(Theme theme)
+        {
+            return new object[] { theme }.Concat(theme.weapons).Concat(theme.objects).Concat(theme.specialObjects);
+        }
+
         /// <summary>
         /// Gives every property of every part of the theme a value of its own.
         /// </summary>
         private static void Fill(Theme theme)
         {
             int value = 0;
-            foreach (object item in new object[] { theme }.Concat(theme.weapons).Concat(theme.objects).Concat(theme.specialObjects))
+            foreach (object item in Parts(theme))
                 foreach (PropertyInfo property in item.GetType().GetProperties())
                 {
                     Type type = property.PropertyType;
@@ -74,6 +81,7 @@ namespace DSLieroThemeEditor
             Theme theme = new Theme();
             Fill(theme);
             theme.objects[5].startFrame = -1;
+            theme.weapons[2].explodeWhenStopped = true;
             string path = SaveAs(theme);
             string written = File.ReadAllText(path);
 
@@ -81,6 +89,10 @@ namespace DSLieroThemeEditor
 
             Assert.Equal(-1, loaded.objects[5].startFrame);
             Assert.Equal(theme.nameSelectedFont, loaded.nameSelectedFont);
+            // What the grid shows for editing comes back.
+            foreach (var pair in Parts(theme).Zip(Parts(loaded), (saved, read) => new { saved, read }))
+                foreach (PropertyDescriptor property in TypeDescriptor.GetProperties(pair.saved, new Attribute[] { BrowsableAttribute.Yes }))
+                    Assert.True(Equals(property.GetValue(pair.saved), property.GetValue(pair.read)), pair.saved + "." + property.Name);
             Assert.Equal(written, File.ReadAllText(SaveAs(loaded)));
         }
 
