@@ -58,7 +58,7 @@ namespace DSLieroThemeEditor
 				line = file.ReadLine();
 				if (line == null)
 					return "EOF";
-			} while (!(!String.IsNullOrEmpty(line) && !line.StartsWith("#")) || String.IsNullOrEmpty(line));
+			} while (String.IsNullOrEmpty(line) || line.StartsWith("#"));
 			return line;
 		}
 
@@ -69,7 +69,7 @@ namespace DSLieroThemeEditor
 				line = file.ReadLine();
 				if (line == null)
 					return "EOF";
-			} while ((line == "" || line.StartsWith("#")) || String.IsNullOrEmpty(line));
+			} while (String.IsNullOrEmpty(line) || line.StartsWith("#"));
 
 			// With no "=", IndexOf gives -1 and the whole line comes back, so a ":" separator is
 			// tried next; "speed=5" gives "5", "speed:5" gives "5".
@@ -93,19 +93,16 @@ namespace DSLieroThemeEditor
 		{
 			string str = ReadString();
 			bool val = false;
-			int ival = 0;
 			if (!bool.TryParse(str, out val))
 			{
-				ival = int.Parse(str);
-				return (ival == 1) ? true : false;
+				return int.Parse(str) == 1;
 			}
 			return val;
 		}
 
 		public int ReadInt()
 		{
-			string res = ReadLine();
-			return int.Parse(res);
+			return int.Parse(ReadLine());
 		}
 
 		public void Rewind()
@@ -114,9 +111,7 @@ namespace DSLieroThemeEditor
 
 		public string ReadString()
 		{
-			string res = ReadLine();
-			res=res.Trim().Trim('\0');
-			return res;
+			return ReadLine().Trim().Trim('\0');
 		}
 
 		/// <summary>
