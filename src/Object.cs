@@ -31,7 +31,7 @@ namespace DSLieroThemeEditor
 		private uint grav = 0;
 		private uint spd = 0;
 		private uint speedVar = 0;
-		private uint newSplinterDelay = 0;
+		private uint objTrailDelay = 0;
 		private CreateOnExplosion createOnExpl = CreateOnExplosion.NOTHING;
 		private uint timeToExpl = 0;
 		private uint timeToExplVar = 0;
@@ -41,7 +41,7 @@ namespace DSLieroThemeEditor
 		private uint splintersClr = 0;
 		private SplinterType typeSplinters;
 		private CreateOnExplosion newObjTrail = CreateOnExplosion.NOTHING;
-		private uint newBlodTrailDlay = 0;
+		private uint bloodTrailDelay = 0;
 		private uint clrOfBullets = 0;
 
 		[Description("Explode when speed nears zero")]
@@ -171,8 +171,8 @@ namespace DSLieroThemeEditor
 		[Description("Delay between special object trail")]
 		public uint delayBetweenObjects
 		{
-			get { return this.newSplinterDelay; }
-			set { this.newSplinterDelay = value; }
+			get { return this.objTrailDelay; }
+			set { this.objTrailDelay = value; }
 		}
 
 		[Category("Exploding")]
@@ -251,8 +251,8 @@ namespace DSLieroThemeEditor
 		[Category("Trails + Splinters")]
 		public uint delayBetweenBloodParticles
 		{
-			get { return this.newBlodTrailDlay; }
-			set { this.newBlodTrailDlay = value; }
+			get { return this.bloodTrailDelay; }
+			set { this.bloodTrailDelay = value; }
 		}
 
 		[Category("Appearance")]

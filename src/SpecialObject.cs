@@ -19,7 +19,7 @@ namespace DSLieroThemeEditor
 		private uint blowAwayForce = 0;
 		private uint startFrm = 0;
 		private uint numFrames = 0;
-		private uint speedOfAnim = 0;
+		private uint animDelay = 0;
 		private uint earthQuake = 0;
 		private uint flashScreen = 0;
 		private uint chooseFromSnds = 0;
@@ -69,8 +69,8 @@ namespace DSLieroThemeEditor
 		[Description("Delay between animation frames")]
 		public uint delayBetweenFrames
 		{
-			get { return this.speedOfAnim; }
-			set { this.speedOfAnim = value; }
+			get { return this.animDelay; }
+			set { this.animDelay = value; }
 		}
 
 		[Description("Strength of the earthquake effect")]
