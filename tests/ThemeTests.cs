@@ -105,13 +105,13 @@ namespace DSLieroThemeEditor
             // Weapon k: a skipped line, its index, its name, then 46 values 100 * k + 1..46;
             // object k: its name, then 27 values 10000 + 100 * k + 1..27.
             StringBuilder file = new StringBuilder("# import file\n\n");
-            for (int k = 0; k < 40; k++)
+            for (int k = 0; k < theme.weapons.Length; k++)
             {
                 file.Append("weapon\nindex=" + k + "\nname=GUN " + k + "\n");
                 for (int p = 1; p <= 46; p++)
                     file.Append("v=" + (100 * k + p) + "\n");
             }
-            for (int k = 0; k < 24; k++)
+            for (int k = 0; k < theme.objects.Length; k++)
             {
                 file.Append("name=OBJECT " + k + "\n");
                 for (int p = 1; p <= 27; p++)
